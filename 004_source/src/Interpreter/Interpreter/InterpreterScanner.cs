@@ -603,7 +603,7 @@ namespace Interpreter
                 c = Convert.ToDouble(tmp) >= Convert.ToDouble(holding);
             if (operation == "!=")
                 c = !(Convert.ToDouble(tmp) == Convert.ToDouble(holding));
-            if(!b)
+            if(b)
                 return c;
             else 
                 return a;
@@ -689,7 +689,7 @@ namespace Interpreter
                     c = Convert.ToDouble(tmp) >= Convert.ToDouble(holding);
                 if (operation == "!=")
                     c = !(Convert.ToDouble(tmp) == Convert.ToDouble(holding));
-                if(!b)
+                if(b)
                     return c;
                 else 
                     return a;

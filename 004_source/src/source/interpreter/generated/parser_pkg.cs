@@ -3,7 +3,7 @@ using mgnat.adalib.standard;
 using raptor;
 using System;
 using parse_tree;
-using lexer;
+using static lexer;
 using __AR_parser;
 
 public sealed partial class parser_pkg
@@ -210,7 +210,7 @@ public sealed partial class parser_pkg
 
          if (NL != null)
          {
-            (NL.id= name);
+            NL.id= name;
             text = new access_string();
             Result = lexer_pkg.get_text();
             text.last = Result.Length;
