@@ -56,7 +56,7 @@ namespace mgnat.adalib
   public abstract class elaborated<T>
   {
     public static bool _elabs_bool;
-    public static void _elabs() { _elabs_bool = true; }
+    public static void _elabs() { }
   }
 
   // A runtime package with a body to elaborate as well.
