@@ -33,37 +33,27 @@ public sealed partial class parse_tree_pkg {
 
   // The parser builds right-leaning trees (a ^ (b ^ c)); while a binary node's right operand is a
   // binary node of the same level, rotate it so that the tree leans left ((a ^ b) ^ c).
-  public static void fix_associativity(Acc m) {
-    parse_tree.mult top = (parse_tree.mult)m.all;
-    while (top.right is parse_tree.mult && ((parse_tree.mult)top.right).right != null) {
-      parse_tree.mult r = (parse_tree.mult)top.right;
+  private static void lean_left<T>(Acc node) where T : parse_tree.operation {
+    T top = (T)node.all;
+    while (top.right is T && ((T)top.right).right != null) {
+      T r = (T)top.right;
       top.right = r.left;
       r.left = top;
       top = r;
     }
-    m.all = top;
+    node.all = top;
+  }
+
+  public static void fix_associativity(Acc m) {
+    lean_left<parse_tree.mult>(m);
   }
 
   public static void fix_associativity__2(Acc a) {
-    parse_tree.add top = (parse_tree.add)a.all;
-    while (top.right is parse_tree.add && ((parse_tree.add)top.right).right != null) {
-      parse_tree.add r = (parse_tree.add)top.right;
-      top.right = r.left;
-      r.left = top;
-      top = r;
-    }
-    a.all = top;
+    lean_left<parse_tree.add>(a);
   }
 
   public static void fix_associativity__3(Acc e) {
-    parse_tree.expression top = (parse_tree.expression)e.all;
-    while (top.right is parse_tree.expression && ((parse_tree.expression)top.right).right != null) {
-      parse_tree.expression r = (parse_tree.expression)top.right;
-      top.right = r.left;
-      r.left = top;
-      top = r;
-    }
-    e.all = top;
+    lean_left<parse_tree.expression>(e);
   }
 
   // Text of the source that the token covers.

@@ -123,12 +123,13 @@ namespace parse_tree {
 
   // expression: add {(+|-) add}; add: mult {(*|/|mod|rem) mult}; mult: expon {^ expon}.
   // A binary node has a right operand; fix_associativity makes the trees lean left.
-  [global::System.SerializableAttribute()]public class expression : value_parseable {
+  [global::System.SerializableAttribute()]public abstract class operation : value_parseable {
     public value_parseable left;
     public value_parseable right;
     public override global::numbers.value execute() { return left.execute(); }
     public override void emit_code(gen_typ gen, int genF) { left.emit_code(gen, genF); }
   }
+  [global::System.SerializableAttribute()]public class expression : operation { }
   [global::System.SerializableAttribute()]public class add_expression : expression {
     public override global::numbers.value execute() { return global::numbers_pkg.Oadd(left.execute(), right.execute()); }
     public override void emit_code(gen_typ gen, int genF) { base.emit_code(gen, genF); right.emit_code(gen, genF); gen.Emit_Plus(); }
@@ -138,12 +139,7 @@ namespace parse_tree {
     public override void emit_code(gen_typ gen, int genF) { base.emit_code(gen, genF); right.emit_code(gen, genF); gen.Emit_Minus(); }
   }
 
-  [global::System.SerializableAttribute()]public class add : value_parseable {
-    public value_parseable left;
-    public value_parseable right;
-    public override global::numbers.value execute() { return left.execute(); }
-    public override void emit_code(gen_typ gen, int genF) { left.emit_code(gen, genF); }
-  }
+  [global::System.SerializableAttribute()]public class add : operation { }
   [global::System.SerializableAttribute()]public class mult_add : add {
     public override global::numbers.value execute() { return global::numbers_pkg.Omultiply(left.execute(), right.execute()); }
     public override void emit_code(gen_typ gen, int genF) { base.emit_code(gen, genF); right.emit_code(gen, genF); gen.Emit_Times(); }
@@ -161,12 +157,7 @@ namespace parse_tree {
     public override void emit_code(gen_typ gen, int genF) { base.emit_code(gen, genF); right.emit_code(gen, genF); gen.Emit_Rem(); }
   }
 
-  [global::System.SerializableAttribute()]public class mult : value_parseable {
-    public value_parseable left;
-    public value_parseable right;
-    public override global::numbers.value execute() { return left.execute(); }
-    public override void emit_code(gen_typ gen, int genF) { left.emit_code(gen, genF); }
-  }
+  [global::System.SerializableAttribute()]public class mult : operation { }
   [global::System.SerializableAttribute()]public class expon_mult : mult {
     public override global::numbers.value execute() { return global::numbers_pkg.Oexpon(left.execute(), right.execute()); }
     public override void emit_code(gen_typ gen, int genF) { base.emit_code(gen, genF); right.emit_code(gen, genF); gen.Emit_Exponentiation(); }
