@@ -87,6 +87,10 @@ public class ParserTests
         Assert.IsType<parse_tree.plugin_proc_call>(parser_pkg.parse_call_statement());
         Assert.Equal("Beep needs 0 parameters.", Error("Beep(1)", parser_pkg.parse_call_statement));
         Assert.Equal("Foo is not a valid procedure name", Error("Foo(1)", parser_pkg.parse_call_statement));
+        raptor.Plugins.Register_Function("Dice", 1);
+        var dice = Assert.IsType<parse_tree.plugin_func_expon>(((parse_tree.mult)((parse_tree.add)Source.Expression("dice(6) + 1").left).left).left);
+        Assert.Equal(1, parser_pkg.count_parameters(dice.parameters));
+        Assert.Equal("Invalid name, already defined as a function", Error("Dice := 1", parser_pkg.parse_assignment));
         raptor.Runtime.setObjectOriented(true);
         try
         {
