@@ -5,7 +5,6 @@ namespace mgnat.adalib
   public static class GNAT_libc
   {
     public static int __gnat_handler_installed;
-    static object[] globals;
 
     public static void getBytes(string s, int srcBegin, int count, byte[] dst, int dstBegin)
     {
@@ -23,14 +22,12 @@ namespace mgnat.adalib
       System.Runtime.ExceptionServices.ExceptionDispatchInfo.Throw((System.Exception)occurrence);
     }
 
+    // The binder's global settings (priorities, policies, restrictions): none of them applies on .NET.
     public static void __gnat_set_globals(int main_priority, int time_slice_val, byte wc_encoding,
       byte locking_policy, byte queuing_policy, byte task_dispatching_policy, byte[] restrictions,
       byte[] interrupt_states, int num_interrupt_states, int unreserve_all_interrupts,
       int exception_tracebacks, int zero_cost_exceptions, byte detect_blocking)
     {
-      globals = new object[] { main_priority, time_slice_val, wc_encoding, locking_policy, queuing_policy,
-        task_dispatching_policy, restrictions, interrupt_states, num_interrupt_states,
-        unreserve_all_interrupts, exception_tracebacks, zero_cost_exceptions, detect_blocking };
     }
 
     public static void __gnat_install_handler() { __gnat_handler_installed = 1; }

@@ -1,12 +1,12 @@
 // A plain stand-in for the RAPTOR editor (the host program that loads the interpreter; not rebuilt here):
 // the plugin functions and procedures the host registers, by name (case-insensitive), with parameter counts.
 using System;
-using System.Collections.Concurrent;
+using System.Collections.Generic;
 
 namespace raptor {
   public static class Plugins {
-    static readonly ConcurrentDictionary<string, int> functions = new ConcurrentDictionary<string, int>(StringComparer.OrdinalIgnoreCase);
-    static readonly ConcurrentDictionary<string, int> procedures = new ConcurrentDictionary<string, int>(StringComparer.OrdinalIgnoreCase);
+    static readonly Dictionary<string, int> functions = new Dictionary<string, int>(StringComparer.OrdinalIgnoreCase);
+    static readonly Dictionary<string, int> procedures = new Dictionary<string, int>(StringComparer.OrdinalIgnoreCase);
 
     public static void Register_Function(string name, int parameter_count) { functions[name] = parameter_count; }
     public static void Register_Procedure(string name, int parameter_count) { procedures[name] = parameter_count; }

@@ -1,11 +1,11 @@
 // A plain stand-in for the RAPTOR editor (the host program that loads the interpreter; not rebuilt here):
 // its console, prompt, variables and arrays (kept by upper-case name) and object-oriented mode flag.
 using System;
-using System.Collections.Concurrent;
+using System.Collections.Generic;
 
 namespace raptor {
   public static class Runtime {
-    static readonly ConcurrentDictionary<string, object> variables = new ConcurrentDictionary<string, object>();
+    static readonly Dictionary<string, object> variables = new Dictionary<string, object>();
     static bool object_oriented;
 
     static Exception error(string message) { return new parse_tree.runtime_error(message); }
