@@ -18,6 +18,7 @@ public class LexerTests
             (7, 1, 5), (13, 7, 8), (7, 10, 14), (0, 16, 16), (8, 18, 18), (12, 19, 19), (7, 21, 21), (22, 23, 24),
             (10, 26, 31), (4, 33, 34), (31, 36, 38), (5, 39, 39), (8, 40, 42), (6, 43, 43), (16, 44, 44) }, tokens);
         Assert.Equal("sin", lexer_pkg.get_image(31));
+        Assert.Equal("get_mouse_button", lexer_pkg.get_image(125));
     }
 
     [Theory]
@@ -48,7 +49,7 @@ public class LexerTests
         lexer_pkg.verify_parameter_count(name, 1, name.Length, 1);
         var error = Assert.Throws<lexer.bad_count>(() => lexer_pkg.verify_parameter_count(name, 1, name.Length, 2));
         Assert.Equal("Delay_For should have 1 parameters.", error.Message);
-        Assert.True(lexer_pkg.is_procedure(102) && lexer_pkg.has_parameters(102) && !lexer_pkg.has_parameters(58));
+        Assert.True(lexer_pkg.is_procedure(102) && lexer_pkg.has_parameters(102) && !lexer_pkg.has_parameters(58) && !lexer_pkg.has_parameters(123));
     }
 
     [Fact]

@@ -65,7 +65,7 @@ public class ParserTests
     public void Built_in_procedure_calls()
     {
         Source.Lex("Delay_For(1)");
-        Assert.IsType<parse_tree.proc_call>(parser_pkg.parse_call_statement());
+        Assert.IsType<parse_tree.proc_call>(parser_pkg.parse_call_statement()._deep_clone());
         Source.Lex("Clear_Console;");
         Assert.IsType<parse_tree.proc_call>(parser_pkg.parse_call_statement());
         Assert.Equal("Delay_For should have 1 parameters.", Error("Delay_For(1, 2)", parser_pkg.parse_call_statement));

@@ -944,8 +944,8 @@ using System.Linq;
       if (lowered.last >= lowered.first && lowered.first < 1) throw new mgnat.adalib.constraint_error("lexer.adb:439");
       byte[] name = lowered.all;
       if (token == 125) {
-        byte[] special = new byte[21];
-        mgnat.adalib.GNAT_libc.getBytes("wait_for_mouse_button", 0, 21, special, 0);
+        byte[] special = new byte[16];
+        mgnat.adalib.GNAT_libc.getBytes("get_mouse_button", 0, 16, special, 0);
         image = mgnat.adalib.GNAT_libc.to_string_with_null(special);
         get_image__clean(frame);
         return image;
@@ -972,7 +972,7 @@ using System.Linq;
 
   public static bool has_parameters(int token)
   {
-    return !(token >= 139 || (token >= 57 && token <= 97) || (token >= 111 && token <= 114) || token == 101);
+    return !(token >= 139 || (token >= 57 && token <= 97) || (token >= 111 && token <= 114) || token == 101 || token == 123);
   }
 
   public static bool is_procedure(int token)

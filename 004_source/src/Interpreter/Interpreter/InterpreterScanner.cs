@@ -33,6 +33,7 @@ namespace Interpreter
         int iLn = 1;
         int iLnLast = 1;
         bool iConst = false;
+        bool skipping = false;
 
         public Program()
         {
@@ -474,7 +475,10 @@ namespace Interpreter
 	            return evaluation;
 
 	        }
+	        String id = lexeme;
 	        name = (string)dt(type, true);
+	        if (name == null)
+	            name = Convert.ToString(getValue(id));
             if (tilde)
                 name = "!" + name;
             if (negated)
@@ -622,6 +626,8 @@ namespace Interpreter
 	            Object holding = exp(ref operation);
 	            if (holding == null)
 	                return tmp;
+	            if (opt == "-" && (operation == "+" || operation == "-")) //a - b + c is a - (b - c)
+	                operation = operation == "+" ? "-" : "+";
 	            //evaluate
                 double a = 0.0;
                 bool c = false;
@@ -728,6 +734,8 @@ namespace Interpreter
 	            Object opGets = mdp(ref operation);
 	            if (opGets == null)
 	                return tmp;
+	            if (opt == "/" && (operation == "*" || operation == "/")) //a / b * c is a / (b / c)
+	                operation = operation == "*" ? "/" : "*";
 	            double result = 0.0;
 	            if (operation == "*")
 	                result = Convert.ToDouble(tmp) * Convert.ToDouble(opGets);
@@ -790,13 +798,15 @@ namespace Interpreter
 	            negated = true;
 	            consume();
 	        }
+	        bool isTilde = tilde, isNegated = negated;
+	        tilde = negated = false;
 	        if("INTEGER" == token ||"STRING_LITERAL" == token ||"FLOAT" == token
 		        ||"TRUE" == token || "FALSE" == token)
 	        {
 	            String result = lexeme;
-	            if(tilde)
+	            if(isTilde)
 	                result = "!" + lexeme;
-	            if (negated)
+	            if (isNegated)
 	                result = "-" + lexeme;
 	            consume();
 	            return result;
@@ -804,10 +814,10 @@ namespace Interpreter
 	        else if("ID" == token)
 	        {
 	            String result = Convert.ToString(getValue(lexeme));
-	            if(tilde)
+	            if(isTilde)
 	                result = "!" + result;
-	            if (negated)
-	                result = "-" + result;
+	            if (isNegated)
+	                result = result.StartsWith("-") ? result.Substring(1) : "-" + result;
 	            consume();
 	            return result;
 	        }
@@ -815,10 +825,10 @@ namespace Interpreter
 	        {
 	            consume();
 	            String result =  Convert.ToString(ex());
-	            if(tilde)
+	            if(isTilde)
 	                result = "!" + result;
-	            if (negated)
-	                result = "-" + result;
+	            if (isNegated)
+	                result = result.StartsWith("-") ? result.Substring(1) : "-" + result;
 
 	            if("P_END" == token)
 	            {
@@ -832,12 +842,24 @@ namespace Interpreter
         void cnd()
         {
 	        consume();
-	        ex();
+	        Object condition = ex();
 	        if("COND_END" == token)
 	        {
+	            bool outer = skipping;
+	            bool taken = false;
+	            try
+	            {
+	                taken = Convert.ToBoolean(condition);
+	            }
+	            catch (Exception)
+	            {
+	            }
 	            consume();
+	            skipping = outer || !taken; //the branch not taken is checked, not run
 	            S();
+	            skipping = outer || taken;
 	            cndp();
+	            skipping = outer;
 	        }
 	        else
 	        {
@@ -890,8 +912,9 @@ namespace Interpreter
 
         void printout() //Write a string
         {
+	        int before = iptr;
 	        write();
-	        if("STMNT_END" != token)
+	        if("STMNT_END" != token && iptr != before)
 		        printout();
         }
 
@@ -901,18 +924,22 @@ namespace Interpreter
 	        {
                 lexeme = lexeme.Remove(0, 1);
                 lexeme = lexeme.Remove(lexeme.Length -1);
- 	            programOutput += lexeme;
+ 	            if (!skipping)
+	                programOutput += lexeme;
 	            consume(); //Do nothing, pointer has value
 	        }
 	        else if(lexeme == "@")
 	        {
 	            consume();
-	            programOutput += Convert.ToString(ex());
+	            Object printed = ex();
+	            if (!skipping)
+	                programOutput += Convert.ToString(printed);
 	            consume();
 	        }
 	        else if(token == "ID")
 	        {
-                programOutput += Convert.ToString(getValue(lexeme));
+                if (!skipping)
+                    programOutput += Convert.ToString(getValue(lexeme));
                 consume();
 	        }
         }
@@ -943,6 +970,12 @@ namespace Interpreter
         {
             //Revert to higher scope
             currScope = currScope.Tail;
+            if (currScope == null)
+                return;
+            headVar = currScope.Items;
+            currVar = headVar;
+            while (currVar != null && currVar.Next != null)
+                currVar = currVar.Next;
         }
 
         void addVar(String name, String type)
@@ -984,7 +1017,8 @@ namespace Interpreter
                 }
                 tmpScope = tmpScope.Next;
             }
-            var.Value = value;
+            if (!skipping)
+                var.Value = value;
             //Traversal should yield 1 value, predorder fron outer to inner scope
         }
 

@@ -14,7 +14,7 @@ namespace parse_tree {
     }
 
     public override global::parse_tree.parseable _deep_clone() {
-      return _deep_copy((global::parse_tree.statement)(null), this);
+      return _deep_copy((global::parse_tree.statement)(MemberwiseClone()), this);
     }
 
     static statement() { }

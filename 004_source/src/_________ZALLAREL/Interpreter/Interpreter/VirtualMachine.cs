@@ -52,7 +52,7 @@ namespace Interpreter
         {
             if ((address & 3) == 0) return memory[address >> 2];
             else return (memory[address >> 2] << 8 * (address & 3)) | 
-                        (memory[(address >> 2) + 1] >> 32 - 8 * (address & 3));
+                        (memory[(address >> 2) + 1] >>> 32 - 8 * (address & 3));
         }
         public void WriteMemory(int address, int data)
         {
@@ -64,8 +64,8 @@ namespace Interpreter
             {
                 int i = address >> 2;
                 int bias = address & 3;
-                memory[i] = (memory[i] & (int.MinValue << 32 - bias * 8)) | (data >> bias * 8);
-                memory[i + 1] = (memory[i + 1] & (int.MinValue >> bias * 8)) | (data << 32 - bias * 8);
+                memory[i] = (memory[i] & (-1 << 32 - bias * 8)) | (data >>> bias * 8);
+                memory[i + 1] = (memory[i + 1] & (-1 >>> bias * 8)) | (data << 32 - bias * 8);
             }
         }
         public int NLines
@@ -309,7 +309,7 @@ namespace Interpreter
                     case "ret":
                         if (topContext.returnAddress == -1) return false;
                         lineN = topContext.returnAddress;
-                        SetValue(code[lineN][2], GetValue(line[1]));
+                        WriteMemory(topContext.previousContext.GetVarAddr(code[lineN][2]), GetValue(line[1]));
                         memory.RemoveRange(memory.Count - topContext.variables.Count, topContext.variables.Count);
                         topContext = topContext.previousContext;
                         break;
