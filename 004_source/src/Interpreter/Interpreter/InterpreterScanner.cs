@@ -924,7 +924,7 @@ namespace Interpreter
 	        {
                 lexeme = lexeme.Remove(0, 1);
                 lexeme = lexeme.Remove(lexeme.Length -1);
- 	            if (!skipping)
+	            if (!skipping)
 	                programOutput += lexeme;
 	            consume(); //Do nothing, pointer has value
 	        }
