@@ -1,5 +1,5 @@
 // lexer.ads: the token record, the lexer's exceptions and the token kinds that the parser names
-// (values from the token table in lexer.cs).
+// (values from the token table in lexer_pkg.cs).
 [global::System.Serializable]
 public sealed class lexer {
   public const int left_paren = 5;
