@@ -5,7 +5,6 @@ public sealed class lexer {
   public const int left_paren = 5;
   public const int right_paren = 6;
   public const int ID = 7;
-  public const int id = 7;
   public const int comma = 11;
   public const int l_brac = 14;
   public const int r_brac = 15;

@@ -202,7 +202,7 @@ using System.Linq;
       frame.lexer_initialize_B144b_F148b = (system.finalization_root.root_controlled)finalization_list.all;
       try {
         system.soft_links_pkg.abort_defer.Invoke();
-        ada.strings.unbounded.unbounded_string.__n357e3fb530f1936d99197c04(current_string, (system.finalization_root.empty_root_controlled)converted);
+        ada.strings.unbounded.unbounded_string.__n357e3fb530f1936d99197c04(current_string, converted);
       }
       catch (Exception X) {
         system.soft_links_pkg.update_exception.Invoke(X);
@@ -320,14 +320,14 @@ using System.Linq;
           return result;
         case '[':
           result = new lexer.token();
-          result.kind = 14; // LEFT_BRACKET
+          result.kind = lexer.l_brac;
           result.start = current_location - 1;
           result.finish = current_location - 1;
           get_token__clean(frame);
           return result;
         case ']':
           result = new lexer.token();
-          result.kind = 15; // RIGHT_BRACKET
+          result.kind = lexer.r_brac;
           result.start = current_location - 1;
           result.finish = current_location - 1;
           get_token__clean(frame);
@@ -341,7 +341,7 @@ using System.Linq;
           return result;
         case ',':
           result = new lexer.token();
-          result.kind = 11; // COMMA
+          result.kind = lexer.comma;
           result.start = current_location - 1;
           result.finish = current_location - 1;
           get_token__clean(frame);
@@ -512,14 +512,14 @@ using System.Linq;
           return result;
         case '(':
           result = new lexer.token();
-          result.kind = 5; // LEFT_PAREN
+          result.kind = lexer.left_paren;
           result.start = current_location - 1;
           result.finish = current_location - 1;
           get_token__clean(frame);
           return result;
         case ')':
           result = new lexer.token();
-          result.kind = 6; // RIGHT_PAREN
+          result.kind = lexer.right_paren;
           result.start = current_location - 1;
           result.finish = current_location - 1;
           get_token__clean(frame);
@@ -657,7 +657,7 @@ using System.Linq;
           if (seenDot && !seenDigitAfterDot) {
             if (current_location == start + 1) {
               result = new lexer.token();
-              result.kind = 18; // DOT
+              result.kind = lexer.dot;
               result.start = current_location - 1;
               result.finish = current_location - 1;
               get_token__clean(frame);
@@ -725,9 +725,8 @@ using System.Linq;
   {
     int tt;
     __AR_lexer.verify_parameter_count_class2 frame = new __AR_lexer.verify_parameter_count_class2();
-    int id = system.val_enum_pkg.value_enumeration_16(token_typeS, 1, 1294, token_typeN, 141, proc_name, proc_name__first, proc_name__last);
-    if (id < 101 || id > 129) throw new mgnat.adalib.constraint_error();
-    tt = id;
+    tt = system.val_enum_pkg.value_enumeration_16(token_typeS, 1, 1294, token_typeN, 141, proc_name, proc_name__first, proc_name__last);
+    if (tt < 101 || tt > 129) throw new mgnat.adalib.constraint_error();
     if (count != parameter_count[tt - 101]) {
       try {
         mgnat.adalib.standard.access_string message = new mgnat.adalib.standard.access_string();
@@ -891,7 +890,7 @@ using System.Linq;
           return 56; // ABS_F
         }
         id_kind__clean(frame);
-        return 7; // ID
+        return lexer.ID;
       }
     }
     catch (Exception X) {

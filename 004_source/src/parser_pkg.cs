@@ -25,29 +25,25 @@ public sealed partial class parser_pkg {
 			_tmp0 = new parse_tree.expr_output();
 			_tmp0.new_line = false;
 			_tmp0.expr = exp;
-			output_exp = (parse_tree.output)((parse_tree.output)_tmp0)._deep_clone();
+			output_exp = _tmp0._deep_clone();
 		}
 		else
 		output_exp = parse_output(false);
 		current_token = lexer_pkg.get_token();
 		if (current_token == null) throw new constraint_error("parser.adb:791");
 		if (current_token.kind == lexer.comma) {
-			parse_tree.parameter_list _tmp0;
 			parse_tree.parameter_list x;
 			x = new parse_tree.parameter_list();
 			x.parameter = output_exp;
 			x.next = parse_parameter_list(subprogram_name, subprogram_name__first, subprogram_name__last, allow_string_args);
-			_tmp0 = x;
-			return parse_tree.parameter_list._deep_copy(null, _tmp0);
+			return parse_tree.parameter_list._deep_copy(null, x);
 		}
 		lexer_pkg.unget_token(current_token);
-		parse_tree.parameter_list _tmp2;
 		parse_tree.parameter_list y;
 		y = new parse_tree.parameter_list();
 		y.parameter = output_exp;
 		y.next = null;
-		_tmp2 = y;
-		return parse_tree.parameter_list._deep_copy(null, _tmp2);
+		return parse_tree.parameter_list._deep_copy(null, y);
 	}
 	public static int count_parameters(parse_tree.parameter_list l) {
 		if (l == null) return 0;
@@ -86,7 +82,7 @@ public sealed partial class parser_pkg {
 			int name_length = ident.finish - ident.start + 1;
 			if (name_length < 0) name_length = 0;
 			byte[] name = new byte[name_length];
-			System.Array.Copy((System.Array)subprog_string.all, ident.start - subprog_string.first, name, 0, name.Length);
+			System.Array.Copy(subprog_string.all, ident.start - subprog_string.first, name, 0, name.Length);
 			is_function = raptor.Plugins.Is_Function(GNAT_libc.to_string_with_null(name));
 			if (is_function) {
 				byte[] message = new byte[43];
@@ -138,7 +134,7 @@ public sealed partial class parser_pkg {
 				if (t.kind != lexer.r_brac) {
 					raise_exception(t,
 						new byte[] {(byte)109,(byte)105,(byte)115,(byte)115,(byte)105,(byte)110,(byte)103,
-						(byte)32,(byte)93}, (int) 1, (int) 9);
+						(byte)32,(byte)93}, 1, 9);
 				}
 				parse_lhs__clean(_parse_lhs_class1);
 				return l;
@@ -176,30 +172,26 @@ public sealed partial class parser_pkg {
 					new byte[] {(byte)99,(byte)97,(byte)110,(byte)39,(byte)116,(byte)32,
 					(byte)117,(byte)115,(byte)101,(byte)32,(byte)39,(byte)46,(byte)39,(byte)32,
 					(byte)105,(byte)110,(byte)32,(byte)118,(byte)97,(byte)114,(byte)105,(byte)97,
-					(byte)98,(byte)108,(byte)101,(byte)32,(byte)110,(byte)97,(byte)109,(byte)101}, (int) 1, (int) 30);
+					(byte)98,(byte)108,(byte)101,(byte)32,(byte)110,(byte)97,(byte)109,(byte)101}, 1, 30);
 			}
 			t = lexer_pkg.get_token();
 			if (t == null) throw new constraint_error("parser.adb:91");
-			if (t.kind != lexer.id) {
+			if (t.kind != lexer.ID) {
 				raise_exception(t,
 					new byte[] {(byte)101,(byte)120,(byte)112,(byte)101,(byte)99,(byte)116,(byte)101,(byte)
-					100,(byte)32,(byte)110,(byte)97,(byte)109,(byte)101}, (int) 1, (int) 13);
+					100,(byte)32,(byte)110,(byte)97,(byte)109,(byte)101}, 1, 13);
 			}
-			parse_tree.full_lsuffix _tmp2;
 			parse_tree.full_lsuffix _tmp3;
 			_tmp3 = new parse_tree.full_lsuffix();
 			_tmp3.lhs = parse_lhs(t);
 			_tmp3.lsuffix = parse_lsuffix();
-			_tmp2 = _tmp3;
-			return (parse_tree.lsuffix)_tmp2._deep_clone();
+			return _tmp3._deep_clone();
 		}
 		lexer_pkg.unget_token(t);
-		parse_tree.lsuffix _tmp4;
 		parse_tree.empty_lsuffix _tmp5;
 		_tmp5 = new parse_tree.empty_lsuffix();
 		parse_tree_pkg.empty_lsuffixIP(_tmp5, true);
-		_tmp4 = _tmp5;
-		return (parse_tree.lsuffix)_tmp4;
+		return _tmp5;
 	}
 	public static void parse_assignment__clean(__AR_parser.parse_assignment_class2 __AR_SL) {
 
@@ -231,7 +223,7 @@ public sealed partial class parser_pkg {
 					int name_length = ident.finish - ident.start + 1;
 					if (name_length < 0) name_length = 0;
 					byte[] name = new byte[name_length];
-					System.Array.Copy((System.Array)string_ident.all, ident.start - string_ident.first, name, 0, name.Length);
+					System.Array.Copy(string_ident.all, ident.start - string_ident.first, name, 0, name.Length);
 					byte[] suffix = new byte[19];
 					GNAT_libc.getBytes(" is not a function.", 0, 19, suffix, 0);
 					byte[] message = system.string_ops_pkg.str_concat(name, ident.start, ident.finish, suffix, 1, 19);
@@ -239,10 +231,8 @@ public sealed partial class parser_pkg {
 				}
 				parse_tree.rhs_method_call method_call;
 				try {
-					parse_tree.rhs_method_call _tmp1;
-					_tmp1 = new parse_tree.rhs_method_call();
-					parse_tree_pkg.rhs_method_callIP(_tmp1, true);
-					method_call = _tmp1;
+					method_call = new parse_tree.rhs_method_call();
+					parse_tree_pkg.rhs_method_callIP(method_call, true);
 					method_call.id = ident;
 					string_ident = new access_string();
 					byte[] text = lexer_pkg.get_text();
@@ -256,7 +246,7 @@ public sealed partial class parser_pkg {
 					int name_length = name_last - name_first + 1;
 					if (name_length < 0) name_length = 0;
 					byte[] name = new byte[name_length];
-					System.Array.Copy((System.Array)string_ident.all, name_first - string_ident.first, name, 0, name.Length);
+					System.Array.Copy(string_ident.all, name_first - string_ident.first, name, 0, name.Length);
 					method_call.parameters = parse_parameter_list(name, name_first, name_last, true);
 					t = lexer_pkg.get_token();
 					if (t == null) throw new constraint_error("parser.adb:157");
@@ -265,7 +255,7 @@ public sealed partial class parser_pkg {
 							new byte[] {(byte)109,(byte)105,(byte)115,(byte)115,(byte)105,(byte)110,(byte)103,(byte)
 							32,(byte)114,(byte)105,(byte)103,(byte)104,(byte)116,(byte)32,(byte)112,(byte)
 							97,(byte)114,(byte)101,(byte)110,(byte)116,(byte)104,(byte)101,(byte)115,(byte)
-							101,(byte)115}, (int) 1, (int) 25);
+							101,(byte)115}, 1, 25);
 					}
 					parse_rhs_B_1__clean(_parse_rhs_class3);
 					return method_call;
@@ -325,7 +315,7 @@ public sealed partial class parser_pkg {
 					if (t.kind != lexer.r_brac) {
 						raise_exception(t,
 							new byte[] {(byte)109,(byte)105,(byte)115,(byte)115,(byte)105,(byte)110,(byte)103,
-							(byte)32,(byte)93}, (int) 1, (int) 9);
+							(byte)32,(byte)93}, 1, 9);
 					}
 					parse_rhs__clean(_parse_rhs_class3);
 					return r;
@@ -367,30 +357,26 @@ public sealed partial class parser_pkg {
 					new byte[] {(byte)99,(byte)97,(byte)110,(byte)39,(byte)116,(byte)32,
 					(byte)117,(byte)115,(byte)101,(byte)32,(byte)39,(byte)46,(byte)39,(byte)32,
 					(byte)105,(byte)110,(byte)32,(byte)118,(byte)97,(byte)114,(byte)105,(byte)97,
-					(byte)98,(byte)108,(byte)101,(byte)32,(byte)110,(byte)97,(byte)109,(byte)101}, (int) 1, (int) 30);
+					(byte)98,(byte)108,(byte)101,(byte)32,(byte)110,(byte)97,(byte)109,(byte)101}, 1, 30);
 			}
 			t = lexer_pkg.get_token();
 			if (t == null) throw new constraint_error("parser.adb:200");
-			if (t.kind != lexer.id) {
+			if (t.kind != lexer.ID) {
 				raise_exception(t,
 					new byte[] {(byte)101,(byte)120,(byte)112,(byte)101,(byte)99,(byte)116,(byte)101,(byte)
-					100,(byte)32,(byte)110,(byte)97,(byte)109,(byte)101}, (int) 1, (int) 13);
+					100,(byte)32,(byte)110,(byte)97,(byte)109,(byte)101}, 1, 13);
 			}
-			parse_tree.full_rsuffix _tmp4;
 			parse_tree.full_rsuffix _tmp5;
 			_tmp5 = new parse_tree.full_rsuffix();
 			_tmp5.rhs = parse_rhs(t);
 			_tmp5.rsuffix = parse_rsuffix();
-			_tmp4 = _tmp5;
-			return (parse_tree.rsuffix)_tmp4._deep_clone();
+			return _tmp5._deep_clone();
 		}
 		lexer_pkg.unget_token(t);
-		parse_tree.rsuffix _tmp6;
 		parse_tree.empty_rsuffix _tmp7;
 		_tmp7 = new parse_tree.empty_rsuffix();
 		parse_tree_pkg.empty_rsuffixIP(_tmp7, true);
-		_tmp6 = _tmp7;
-		return (parse_tree.rsuffix)_tmp6;
+		return _tmp7;
 	}
 	public static void parse_expon__clean(__AR_parser.parse_expon_class4 __AR_SL) {
 
@@ -449,10 +435,8 @@ public sealed partial class parser_pkg {
 		lexer.token t;
 		access_string string_ident;
 		try {
-			parse_tree.tabid_proc_call _tmp25;
-			_tmp25 = new parse_tree.tabid_proc_call();
-			parse_tree_pkg.tabid_proc_callIP(_tmp25, true);
-			new_tabcall = _tmp25;
+			new_tabcall = new parse_tree.tabid_proc_call();
+			parse_tree_pkg.tabid_proc_callIP(new_tabcall, true);
 			params_expected = 0;
 			t = null;
 			t = lexer_pkg.get_token();
@@ -466,7 +450,7 @@ public sealed partial class parser_pkg {
 				if (t.kind != lexer.right_paren) {
 					raise_exception(t,
 						new byte[] {(byte)109,(byte)105,(byte)115,(byte)115,(byte)105,(byte)110,(byte)103,
-						(byte)32,(byte)41}, (int) 1, (int) 9);
+						(byte)32,(byte)41}, 1, 9);
 				}
 			}
 			else {
@@ -483,7 +467,7 @@ public sealed partial class parser_pkg {
 			int name_length = new_tabcall.id.finish - new_tabcall.id.start + 1;
 			if (name_length < 0) name_length = 0;
 			byte[] name = new byte[name_length];
-			System.Array.Copy((System.Array)string_ident.all, new_tabcall.id.start - string_ident.first, name, 0, name.Length);
+			System.Array.Copy(string_ident.all, new_tabcall.id.start - string_ident.first, name, 0, name.Length);
 			params_expected = raptor.Subchart.Parameter_Count(GNAT_libc.to_string_with_null(name));
 			if (params_expected != count_parameters(new_tabcall.param_list)) {
 				string_ident = new access_string();
@@ -498,7 +482,7 @@ public sealed partial class parser_pkg {
 				int error_length = error_last - error_first + 1;
 				if (error_length < 0) error_length = 0;
 				byte[] error_name = new byte[error_length];
-				System.Array.Copy((System.Array)string_ident.all, error_first - string_ident.first, error_name, 0, error_name.Length);
+				System.Array.Copy(string_ident.all, error_first - string_ident.first, error_name, 0, error_name.Length);
 				byte[] needs = new byte[6];
 				GNAT_libc.getBytes(" needs", 0, 6, needs, 0);
 				byte[] count_image = system.img_int_pkg.image_integer(params_expected);

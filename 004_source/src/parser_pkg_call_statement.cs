@@ -3,9 +3,6 @@ using parse_tree;
 
 public sealed partial class parser_pkg
 {
-  private const int identifier_token = 7;
-  private const int open_paren_token = 5;
-  private const int close_paren_token = 6;
   private const int semicolon_token = 12;
   private const int end_of_input_token = 16;
   private const int first_function_token = 31;
@@ -62,7 +59,7 @@ public sealed partial class parser_pkg
       raise_call_error(t, call_token_text(t), " should appear in diamond");
     }
 
-    else if (t.kind == identifier_token)
+    else if (t.kind == lexer.ID)
     {
 
       if (raptor.Plugins.Is_Procedure(mgnat.adalib.GNAT_libc.to_string_with_null(call_token_text(t))))
@@ -96,9 +93,9 @@ public sealed partial class parser_pkg
 
     if (t.kind != end_of_input_token)
     {
-      byte[] temp;
-      temp = system.img_enum_pkg.image_enumeration_16(t.kind, lexer_pkg.token_typeS, 1, 1294, (object)lexer_pkg.token_typeN);
-      raise_call_error(t, temp, " is unexpected");
+      byte[] image;
+      image = system.img_enum_pkg.image_enumeration_16(t.kind, lexer_pkg.token_typeS, 1, 1294, lexer_pkg.token_typeN);
+      raise_call_error(t, image, " is unexpected");
     }
 
     return _out;
@@ -122,7 +119,7 @@ public sealed partial class parser_pkg
     
     if (!(t.kind >= first_procedure_token && t.kind <= last_procedure_token))
     {
-      byte[] image = system.img_enum_pkg.image_enumeration_16(t.kind, lexer_pkg.token_typeS, 1, 1294, (object)lexer_pkg.token_typeN);
+      byte[] image = system.img_enum_pkg.image_enumeration_16(t.kind, lexer_pkg.token_typeS, 1, 1294, lexer_pkg.token_typeN);
       raise_call_error(t, image, " is unexpected in parse_proc_call");
     }
     
@@ -130,13 +127,13 @@ public sealed partial class parser_pkg
 
     // Advance to next token, which must be open-paren or ; 
     t = lexer_pkg.get_token();
-    if (t.kind == open_paren_token)
+    if (t.kind == lexer.left_paren)
       {
 	_out.param_list = parse_parameter_list(new byte[0], 1, 0, true);
 	// Check for paren.
 	
 	t = lexer_pkg.get_token();
-	if (t.kind != close_paren_token)
+	if (t.kind != lexer.right_paren)
 	{
 	  byte[] missing = call_ada_bytes("missing )");
 	  raise_exception(t, missing, 1, missing.Length);
@@ -155,8 +152,8 @@ public sealed partial class parser_pkg
       byte[] name = call_token_text(_out.id);
       lexer_pkg.verify_parameter_count(name, _out.id.start, _out.id.finish, count_parameters(_out.param_list));
     } catch(Exception e) {
-      system.soft_links_pkg.update_exception.Invoke((object)e);
-      byte[] message = global::ada.exceptions_pkg.exception_message((object)system.soft_links_pkg.get_current_excep.Invoke().all);
+      system.soft_links_pkg.update_exception.Invoke(e);
+      byte[] message = global::ada.exceptions_pkg.exception_message(system.soft_links_pkg.get_current_excep.Invoke().all);
       raise_exception(_out.id, message, 1, message.Length);
     }
     
@@ -179,13 +176,13 @@ public sealed partial class parser_pkg
 
     // Advance to next token, which must be open-paren or ;
     t = lexer_pkg.get_token();
-    if (t.kind == open_paren_token)
+    if (t.kind == lexer.left_paren)
       {
 	_out.param_list = parse_parameter_list(new byte[0], 1, 0, true);
 	// Check for paren.
 	
 	t = lexer_pkg.get_token();
-	if (t.kind != close_paren_token)
+	if (t.kind != lexer.right_paren)
 	{
 	  byte[] missing = call_ada_bytes("missing )");
 	  raise_exception(t, missing, 1, missing.Length);

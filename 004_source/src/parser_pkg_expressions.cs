@@ -14,8 +14,7 @@ public sealed partial class parser_pkg {
             node.left = a_expon;
             node.right = parse_mult();
 
-            parse_tree.mult Result = (parse_tree.mult) node;
-            return (parse_tree.mult) Result._deep_clone();
+            return (parse_tree.mult) node._deep_clone();
         }
         lexer_pkg.unget_token(a_token);
         parse_tree.mult plain = new parse_tree.mult();
@@ -42,9 +41,7 @@ public sealed partial class parser_pkg {
             node.left = a_mult;
             node.right = parse_add();
 
-            parse_tree.mult_add Result = node;
-
-            return (parse_tree.add) Result._deep_clone();
+            return (parse_tree.add) node._deep_clone();
         }
 
         if (a_token == null)
@@ -55,9 +52,7 @@ public sealed partial class parser_pkg {
             node.left = a_mult;
             node.right = parse_add();
 
-            parse_tree.div_add Result = node;
-
-            return (parse_tree.add) Result._deep_clone();
+            return (parse_tree.add) node._deep_clone();
         }
 
         if (a_token == null)
@@ -68,9 +63,7 @@ public sealed partial class parser_pkg {
             node.left = a_mult;
             node.right = parse_add();
 
-            parse_tree.mod_add Result = node;
-
-            return (parse_tree.add) Result._deep_clone();
+            return (parse_tree.add) node._deep_clone();
         }
 
         if (a_token == null)
@@ -81,9 +74,7 @@ public sealed partial class parser_pkg {
             node.left = a_mult;
             node.right = parse_add();
 
-            parse_tree.rem_add Result = node;
-
-            return (parse_tree.add) Result._deep_clone();
+            return (parse_tree.add) node._deep_clone();
         }
 
         lexer_pkg.unget_token(a_token);
@@ -111,9 +102,7 @@ public sealed partial class parser_pkg {
             node.left = a_add;
             node.right = parse_expression();
 
-            parse_tree.add_expression Result = node;
-
-            return (parse_tree.expression) Result._deep_clone();
+            return (parse_tree.expression) node._deep_clone();
         }
 
         if (a_token == null)
@@ -124,9 +113,7 @@ public sealed partial class parser_pkg {
             node.left = a_add;
             node.right = parse_expression();
 
-            parse_tree.minus_expression Result = node;
-
-            return (parse_tree.expression) Result._deep_clone();
+            return (parse_tree.expression) node._deep_clone();
         }
 
         lexer_pkg.unget_token(a_token);
@@ -187,7 +174,7 @@ public sealed partial class parser_pkg {
                             if (!(a_token.kind >= 0 && a_token.kind <= 141))
                                 throw new constraint_error("parser.adb:510");
 
-                            byte[] image = system.img_enum_pkg.image_enumeration_16(a_token.kind, lexer_pkg.token_typeS, 1, 1294, (object)lexer_pkg.token_typeN);
+                            byte[] image = system.img_enum_pkg.image_enumeration_16(a_token.kind, lexer_pkg.token_typeS, 1, 1294, lexer_pkg.token_typeN);
                             byte[] suffix = new byte[18];
                             GNAT_libc.getBytes(" should be in call", 0, 18, suffix, 0);
                             byte[] message = system.string_ops_pkg.str_concat(image, 1, image.Length, suffix, 1, 18);
@@ -246,7 +233,7 @@ public sealed partial class parser_pkg {
 
                 byte[] prefix = new byte[45];
                 GNAT_libc.getBytes("Expected relational operator (<,>,=,...) not ", 0, 45, prefix, 0);
-                byte[] image = system.img_enum_pkg.image_enumeration_16(a_token.kind, lexer_pkg.token_typeS, 1, 1294, (object)lexer_pkg.token_typeN);
+                byte[] image = system.img_enum_pkg.image_enumeration_16(a_token.kind, lexer_pkg.token_typeS, 1, 1294, lexer_pkg.token_typeN);
                 byte[] message = system.string_ops_pkg.str_concat(prefix, 1, 45, image, 1, image.Length);
 
                 raise_exception(a_token, message, 1, message.Length);
@@ -361,14 +348,13 @@ public sealed partial class parser_pkg {
             }
 
             lexer_pkg.unget_token(a_token);
-            parse_tree.relation built = a_relation;
             parse_relation__clean(frame);
-            Result = built;
+            Result = a_relation;
         }
         catch (System.Exception error) {
-            system.soft_links_pkg.update_exception.Invoke((object)error);
+            system.soft_links_pkg.update_exception.Invoke(error);
             Acc saved = new Acc();
-            global::ada.exceptions_pkg.save_occurrence(saved, (object)system.soft_links_pkg.get_current_excep.Invoke().all);
+            global::ada.exceptions_pkg.save_occurrence(saved, system.soft_links_pkg.get_current_excep.Invoke().all);
             object occurrence = saved.all;
             parse_relation__clean(frame);
             GNAT_libc.reraise_occurrence_no_defer(occurrence);

@@ -12,13 +12,13 @@ public sealed partial class parser_pkg
    {
       parse_msuffix_class15 __AR_SL =  new parse_msuffix_class15();
       token          name1 = null, token1 = null;
-      msuffix        NL = null;
+      msuffix        result = null;
       byte[]         message;
       try
       {
          name1 = null;
          token1 = null;
-         NL = null;
+         result = null;
          name1 = lexer_pkg.get_token();
          if (!raptor.Runtime.isObjectOriented())
          {
@@ -27,7 +27,7 @@ public sealed partial class parser_pkg
             raise_exception(name1, message, 1, 21);
          }
          if (name1 == null) throw new constraint_error("parser.adb:1028");
-         if (name1.kind != 18)
+         if (name1.kind != dot)
          {
             message = new byte[12];
             GNAT_libc.getBytes("expected \".\"" ,0, 12, message, 0);
@@ -35,7 +35,7 @@ public sealed partial class parser_pkg
          }
          name1 = lexer_pkg.get_token();
          if (name1 == null) throw new constraint_error("parser.adb:1032");
-         if (name1.kind != 7)
+         if (name1.kind != ID)
          {
             message = new byte[13];
             GNAT_libc.getBytes("expected name" ,0, 13, message, 0);
@@ -43,34 +43,34 @@ public sealed partial class parser_pkg
          }
          token1 = lexer_pkg.get_token();
          if (token1 == null) throw new constraint_error("parser.adb:1036");
-         if (((token1.kind == 18)?1:0) != 0 || ((token1.kind == 14)?1:0) != 0)
+         if (token1.kind == dot || token1.kind == l_brac)
          {
             lexer_pkg.unget_token(token1);
             full_msuffix full = new full_msuffix();
             full.lhs =  parser_pkg.parse_lhs(name1);
             full.msuffix =  parser_pkg.parse_msuffix();
-            NL = (msuffix)(object)(full._deep_clone());
+            result = full._deep_clone();
             parser_pkg.parse_msuffix__clean(__AR_SL);
-            return NL;
+            return result;
          }
-         if (token1.kind == 5)
+         if (token1.kind == left_paren)
          {
             param_msuffix param = new param_msuffix();
             parse_tree_pkg.param_msuffixIP(param, true);
-            NL = param;
+            result = param;
             param.id = name1;
             access_string text = new access_string();
-            byte[] Result = lexer_pkg.get_text();
-            text.last = Result.Length;
+            byte[] source = lexer_pkg.get_text();
+            text.last = source.Length;
             text.first = 1;
-            text.all = Result;
+            text.all = source;
             if (name1.finish >= name1.start) if(name1.start<text.first || name1.finish>text.last) throw new constraint_error("parser.adb:1043");
             byte[] slice = new byte[((name1.finish-name1.start+1) < 0 ? 0 : name1.finish-name1.start+1)];
             Array.Copy(text.all, name1.start-text.first, slice, 0, slice.Length );
             param.param_list =  parser_pkg.parse_parameter_list(slice, name1.start, name1.finish, true);
             name1 = lexer_pkg.get_token();
             if (name1 == null) throw new constraint_error("parser.adb:1045");
-            if (name1.kind != 6)
+            if (name1.kind != right_paren)
             {
                message = new byte[25];
                GNAT_libc.getBytes("missing right parenthesis" ,0, 25, message, 0);
@@ -82,14 +82,14 @@ public sealed partial class parser_pkg
             lexer_pkg.unget_token(token1);
             noparam_msuffix noparam = new noparam_msuffix();
             parse_tree_pkg.noparam_msuffixIP(noparam, true);
-            NL = noparam;
+            result = noparam;
             noparam.id = name1;
          }
          name1 = lexer_pkg.get_token();
          if (name1 == null) throw new constraint_error("parser.adb:1055");
-         if (name1.kind == 12) name1 = lexer_pkg.get_token();
+         if (name1.kind == semicolon_token) name1 = lexer_pkg.get_token();
          if (name1 == null) throw new constraint_error("parser.adb:1058");
-         if (name1.kind != 16)
+         if (name1.kind != end_of_input_token)
          {
             if (name1.kind < 0 || name1.kind > 141) throw new constraint_error("parser.adb:1060");
             byte[] image = system.img_enum_pkg.image_enumeration_16(name1.kind, lexer_pkg.token_typeS, 1, 1294, lexer_pkg.token_typeN);
@@ -99,19 +99,19 @@ public sealed partial class parser_pkg
             raise_exception(name1, message, 1, message.Length);
          }
          parser_pkg.parse_msuffix__clean(__AR_SL);
-         return NL;
+         return result;
       }
       catch(Exception error)
       {
          system.soft_links_pkg.update_exception.Invoke(error);
-         Object LSSA0=null;
+         Object saved=null;
          {
             Acc _save = new Acc();
             global::ada.exceptions_pkg.save_occurrence(_save, system.soft_links_pkg.get_current_excep.Invoke().all);
-            LSSA0 = _save.all;
+            saved = _save.all;
          }
          parser_pkg.parse_msuffix__clean(__AR_SL);
-         GNAT_libc.reraise_occurrence_no_defer(LSSA0);
+         GNAT_libc.reraise_occurrence_no_defer(saved);
       }
       parser_pkg.parse_msuffix__clean(__AR_SL);
       throw new program_error();
@@ -125,16 +125,16 @@ public sealed partial class parser_pkg
    {
       parse_method_call_class16 __AR_SL =  new parse_method_call_class16();
       token          name = null, token1 = null;
-      method_proc_call NL = null;
+      method_proc_call result = null;
       byte[]         message;
       try
       {
          name = null;
          token1 = null;
-         NL = null;
+         result = null;
          name = lexer_pkg.get_token();
          if (name == null) throw new constraint_error("parser.adb:1072");
-         if (name.kind != 7)
+         if (name.kind != ID)
          {
             if (name.kind < 0 || name.kind > 141) throw new constraint_error("parser.adb:1074");
             byte[] image = system.img_enum_pkg.image_enumeration_16(name.kind, lexer_pkg.token_typeS, 1, 1294, lexer_pkg.token_typeN);
@@ -145,10 +145,10 @@ public sealed partial class parser_pkg
          }
 
          access_string text = new access_string();
-         byte[] Result = lexer_pkg.get_text();
-         text.last = Result.Length;
+         byte[] source = lexer_pkg.get_text();
+         text.last = source.Length;
          text.first = 1;
-         text.all = Result;
+         text.all = source;
          if (name.finish >= name.start) if(name.start<text.first || name.finish>text.last) throw new constraint_error("parser.adb:1077");
          byte[] slice = new byte[((name.finish-name.start+1) < 0 ? 0 : name.finish-name.start+1)];
          Array.Copy(text.all, name.start-text.first, slice, 0, slice.Length );
@@ -164,11 +164,11 @@ public sealed partial class parser_pkg
          {
             token1 = lexer_pkg.get_token();
             if (token1 == null) throw new constraint_error("parser.adb:1079");
-            if (token1.kind == 5)
+            if (token1.kind == left_paren)
             {
                method_proc_call_this this_call = new method_proc_call_this();
                parse_tree_pkg.method_proc_call_thisIP(this_call, true);
-               NL = this_call;
+               result = this_call;
             }
             else
             {
@@ -177,10 +177,10 @@ public sealed partial class parser_pkg
          }
 
          text = new access_string();
-         Result = lexer_pkg.get_text();
-         text.last = Result.Length;
+         source = lexer_pkg.get_text();
+         text.last = source.Length;
          text.first = 1;
-         text.all = Result;
+         text.all = source;
          if (name.finish >= name.start) if(name.start<text.first || name.finish>text.last) throw new constraint_error("parser.adb:1085");
          slice = new byte[((name.finish-name.start+1) < 0 ? 0 : name.finish-name.start+1)];
          Array.Copy(text.all, name.start-text.first, slice, 0, slice.Length );
@@ -196,11 +196,11 @@ public sealed partial class parser_pkg
          {
             token1 = lexer_pkg.get_token();
             if (token1 == null) throw new constraint_error("parser.adb:1087");
-            if (token1.kind == 5)
+            if (token1.kind == left_paren)
             {
                method_proc_call_super super_call = new method_proc_call_super();
                parse_tree_pkg.method_proc_call_superIP(super_call, true);
-               NL = super_call;
+               result = super_call;
             }
             else
             {
@@ -208,25 +208,25 @@ public sealed partial class parser_pkg
             }
          }
 
-         if (NL != null)
+         if (result != null)
          {
-            NL.id= name;
+            result.id= name;
             text = new access_string();
-            Result = lexer_pkg.get_text();
-            text.last = Result.Length;
+            source = lexer_pkg.get_text();
+            text.last = source.Length;
             text.first = 1;
-            text.all = Result;
-            if (NL.id.finish >= NL.id.start) if(NL.id.start<text.first || NL.id.finish>text.last) throw new constraint_error("parser.adb:1097");
-            slice = new byte[((NL.id.finish-NL.id.start+1) < 0 ? 0 : NL.id.finish-NL.id.start+1)];
-            Array.Copy(text.all, NL.id.start-text.first, slice, 0, slice.Length );
-            NL.param_list =  parser_pkg.parse_parameter_list(slice, NL.id.start, NL.id.finish, true);
+            text.all = source;
+            if (result.id.finish >= result.id.start) if(result.id.start<text.first || result.id.finish>text.last) throw new constraint_error("parser.adb:1097");
+            slice = new byte[((result.id.finish-result.id.start+1) < 0 ? 0 : result.id.finish-result.id.start+1)];
+            Array.Copy(text.all, result.id.start-text.first, slice, 0, slice.Length );
+            result.param_list =  parser_pkg.parse_parameter_list(slice, result.id.start, result.id.finish, true);
             param_msuffix  suffix_r = new param_msuffix();
             suffix_r.id =  name;
-            suffix_r.param_list =  NL.param_list;
-            NL.msuffix = (msuffix)(object)(suffix_r._deep_clone());
+            suffix_r.param_list =  result.param_list;
+            result.msuffix = suffix_r._deep_clone();
             name = lexer_pkg.get_token();
             if (name == null) throw new constraint_error("parser.adb:1100");
-            if (name.kind != 6)
+            if (name.kind != right_paren)
             {
                message = new byte[25];
                GNAT_libc.getBytes("missing right parenthesis" ,0, 25, message, 0);
@@ -235,16 +235,16 @@ public sealed partial class parser_pkg
          }
          else
          {
-            NL = new method_proc_call();
-            parse_tree_pkg.method_proc_callIP(NL, true);
-            NL.lhs =  parser_pkg.parse_lhs(name);
-            NL.msuffix =  parser_pkg.parse_msuffix();
+            result = new method_proc_call();
+            parse_tree_pkg.method_proc_callIP(result, true);
+            result.lhs =  parser_pkg.parse_lhs(name);
+            result.msuffix =  parser_pkg.parse_msuffix();
          }
          name = lexer_pkg.get_token();
          if (name == null) throw new constraint_error("parser.adb:1110");
-         if (name.kind == 12) name = lexer_pkg.get_token();
+         if (name.kind == semicolon_token) name = lexer_pkg.get_token();
          if (name == null) throw new constraint_error("parser.adb:1113");
-         if (name.kind != 16)
+         if (name.kind != end_of_input_token)
          {
             if (name.kind < 0 || name.kind > 141) throw new constraint_error("parser.adb:1115");
             byte[] image = system.img_enum_pkg.image_enumeration_16(name.kind, lexer_pkg.token_typeS, 1, 1294, lexer_pkg.token_typeN);
@@ -254,19 +254,19 @@ public sealed partial class parser_pkg
             raise_exception(name, message, 1, message.Length);
          }
          parser_pkg.parse_method_call__clean(__AR_SL);
-         return NL;
+         return result;
       }
       catch(Exception error)
       {
          system.soft_links_pkg.update_exception.Invoke(error);
-         Object LSSA0=null;
+         Object saved=null;
          {
             Acc _save = new Acc();
             global::ada.exceptions_pkg.save_occurrence(_save, system.soft_links_pkg.get_current_excep.Invoke().all);
-            LSSA0 = _save.all;
+            saved = _save.all;
          }
          parser_pkg.parse_method_call__clean(__AR_SL);
-         GNAT_libc.reraise_occurrence_no_defer(LSSA0);
+         GNAT_libc.reraise_occurrence_no_defer(saved);
       }
       parser_pkg.parse_method_call__clean(__AR_SL);
       throw new program_error();
