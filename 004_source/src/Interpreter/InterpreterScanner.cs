@@ -119,7 +119,7 @@ namespace Interpreter
 	            } while (!(mlxFileCopy.Peek() == 32 || mlxFileCopy.EndOfStream));
                 try
                 {
-                    iLn = int.Parse(swap.ToString());
+                    iLn = int.Parse(swap);
                 }
                 catch (Exception)
                 {
@@ -134,7 +134,7 @@ namespace Interpreter
 	            {
 	                swap += (char)mlxFileCopy.Read();
 	            } while (!(mlxFileCopy.Peek() == 32 || mlxFileCopy.EndOfStream));
-	            token = swap.ToString();
+	            token = swap;
 
 	            while (mlxFileCopy.Peek() == ' ' && !mlxFileCopy.EndOfStream) //Get the second token
 	            {
@@ -145,32 +145,27 @@ namespace Interpreter
 	            if (token == "STRING_LITERAL")
 	            {
 	                lexeme = "";
-	                short quoteCheck = 0;
 	                char c = (char)mlxFileCopy.Read();
 	                swap = swap + c;
-	                quoteCheck++;
 	                while(true)
 	                {
                         c = (char)mlxFileCopy.Read();
                         swap += c;
-                        quoteCheck++;
                         if (c == '\'')
 	                        break;
 	                }
-	                lexeme = swap.ToString();
+	                lexeme = swap;
 	                mlxFileCopy.Read();
 	            }
 	            else
 	            {
-	                char endCMark;
 	                while (true)
 	                {
-	                    endCMark = (char)mlxFileCopy.Peek();
 	                    if (mlxFileCopy.Peek() == '\r' || mlxFileCopy.EndOfStream)
 	                        break;
 	                    swap += (char)mlxFileCopy.Read();
 	                }
-	                lexeme = swap.ToString();
+	                lexeme = swap;
 	            }
 	            workingptr++;
 	        }

@@ -220,13 +220,11 @@ namespace Interpreter
                         SetValue(line[1], GetValue(line[2]) ^ GetValue(line[3]));
                         break;
                     case "&&":
-                        var opResult = (GetValue(line[2]) != 0) && (GetValue(line[3]) != 0);
-                        if (opResult == true) SetValue(line[1], 1); 
+                        if ((GetValue(line[2]) != 0) && (GetValue(line[3]) != 0)) SetValue(line[1], 1); 
                         else SetValue(line[1], 0); 
                         break;
                     case "||":
-                        opResult = (GetValue(line[2]) != 0) || (GetValue(line[3]) != 0);
-                        if (opResult == true) SetValue(line[1], 1); 
+                        if ((GetValue(line[2]) != 0) || (GetValue(line[3]) != 0)) SetValue(line[1], 1); 
                         else SetValue(line[1], 0); 
                         break;
                     case ">":

@@ -12,7 +12,7 @@ namespace ALVAVIK.WzorceOperacyjne
          * w postaci 4 interpreterów symboli oznaczających
          * tysiące, setki, dziesiątki i jedności.
          */
-        private InterpreterLiczbRzymskich interpreterTysiecy;
+        private InterpreterLiczbRzymskich interpreterTysięcy;
         private InterpreterLiczbRzymskich interpreterSetek;
         private InterpreterLiczbRzymskich interpreterDziesiątek;
         private InterpreterLiczbRzymskich interpreterJedności;
@@ -75,11 +75,11 @@ namespace ALVAVIK.WzorceOperacyjne
          */
         protected virtual char jeden() { return new char(); }
 
-        protected virtual char[] cztery() { return (new String("\0")).ToCharArray(); }
+        protected virtual char[] cztery() { return "\0".ToCharArray(); }
 
         protected virtual char pięć() { return new char(); }
 
-        protected virtual char[] dziewięć() { return (new String("\0")).ToCharArray(); }
+        protected virtual char[] dziewięć() { return "\0".ToCharArray(); }
 
         protected virtual int mnożnik() { return 0; }
 
@@ -95,7 +95,7 @@ namespace ALVAVIK.WzorceOperacyjne
         /// </summary>
         public InterpreterLiczbRzymskich()
         {
-            interpreterTysiecy = new InterpreterTysięcy();
+            interpreterTysięcy = new InterpreterTysięcy();
             interpreterSetek = new InterpreterSetek();
             interpreterDziesiątek = new InterpreterDziesiątek();
             interpreterJedności = new InterpreterJedności();
@@ -111,7 +111,7 @@ namespace ALVAVIK.WzorceOperacyjne
         {
             int wartość = 0;
 
-            interpreterTysiecy.interpretuj(ref liczbaRzymska, ref wartość);
+            interpreterTysięcy.interpretuj(ref liczbaRzymska, ref wartość);
             interpreterSetek.interpretuj(ref liczbaRzymska, ref wartość);
             interpreterDziesiątek.interpretuj(ref liczbaRzymska, ref wartość);
             interpreterJedności.interpretuj(ref liczbaRzymska, ref wartość);
