@@ -599,41 +599,17 @@ public sealed class ada_interpreter_pkg {
       const bool @do = true; // do the real elaboration
 
       {
-         byte[] b;
-         {
-            byte[] aa = new byte[73];
-            mgnat.adalib.GNAT_libc.getBytes("nnvvnnvvvnnnvnnvnvvvvvvnnvnvnvnnvnvnvnvnnnnnnnvvvnnnvvnvvvnnnnnnnnnnnnnn\0", 0, 73, aa, 0);
+         byte[] restrictions = new byte[73];
+         mgnat.adalib.GNAT_libc.getBytes("nnvvnnvvvnnnvnnvnvvvvvvnnvnvnvnnvnvnvnvnnnnnnnvvvnnnvvnvvvnnnnnnnnnnnnnn\0", 0, 73, restrictions, 0);
 
-            byte[] __temp_2 = aa;
-            int count = aa.Length;
-            int fromIndex = 0;
-            int toIndex = count;
-            int __temp_0 = fromIndex;
-            byte[] t1 = new byte[toIndex]/* arr */;
-            System.Array.Copy((System.Array)__temp_2/* arr */, __temp_0, (System.Array)t1/* arr */, 0, t1.Length);
-            b = t1;
-         }
-
-
-         byte[] l;
-         {
-            byte[] __temp_3 = new byte[0];
-            byte[] __temp_1 = __temp_3;
-            int count = __temp_3.Length;
-            int fromIndex = 0;
-            int toIndex = count;
-            int __temp_4 = fromIndex;
-            byte[] t2 = new byte[toIndex]/* arr */;
-            System.Array.Copy((System.Array)__temp_1/* arr */, __temp_4, (System.Array)t2/* arr */, 0, t2.Length);
-            l = t2;
-         }
+         byte[] interrupt_states = new byte[0];
 
 
          if (elab_done) {
             return ;
          }
          elab_done = true;
-         mgnat.adalib.GNAT_libc.__gnat_set_globals(-1, -1, (byte)56, (byte)32, (byte)32, (byte)32, b, l, (int)0, 0, 0, 0, (byte)0);
+         mgnat.adalib.GNAT_libc.__gnat_set_globals(-1, -1, (byte)56, (byte)32, (byte)32, (byte)32, restrictions, interrupt_states, 0, 0, 0, 0, (byte)0);
          if (mgnat.adalib.GNAT_libc.__gnat_handler_installed == 0) {
             mgnat.adalib.GNAT_libc.__gnat_install_handler();
          }

@@ -9,7 +9,7 @@ namespace parse_tree {
 
     public static global::parse_tree.statement _deep_copy(global::parse_tree.statement _target, global::parse_tree.statement _source) {
       global::parse_tree.statement b = _target;
-      global::parse_tree.parseable._deep_copy((global::parse_tree.parseable)b, (global::parse_tree.parseable)_source);
+      global::parse_tree.parseable._deep_copy(b, _source);
     return b;
     }
 
@@ -24,7 +24,7 @@ namespace parse_tree {
     }
 
     public override long _size() {
-      return size_of((global::parse_tree.statement)(this));
+      return size_of(this);
     }
 
     public static int alignment_of(global::parse_tree.statement b) {
@@ -32,46 +32,46 @@ namespace parse_tree {
     }
 
     public override int _alignment() {
-      return alignment_of((global::parse_tree.statement)(this));
+      return alignment_of(this);
     }
 
     public static void read_stream(global::parse_tree.statement b, global::ada.streams.root_stream_type s) {
-      global::parse_tree.parseable.lm((global::parse_tree.parseable)(b), s);
+      global::parse_tree.parseable.lm(b, s);
     }
 
-    public override void parseableSR(global::ada.streams.root_stream_type s) => read_stream((global::parse_tree.statement)(this), s);
+    public override void parseableSR(global::ada.streams.root_stream_type s) => read_stream(this, s);
 
     public static void write_stream(global::parse_tree.statement b, global::ada.streams.root_stream_type s) {
-      global::parse_tree.parseable.ln((global::parse_tree.parseable)(b), s);
+      global::parse_tree.parseable.ln(b, s);
     }
 
-    public override void parseableSW(global::ada.streams.root_stream_type s) => write_stream((global::parse_tree.statement)(this), s);
+    public override void parseableSW(global::ada.streams.root_stream_type s) => write_stream(this, s);
 
     public static bool equal(global::parse_tree.statement b, global::parse_tree.parseable y) {
-      return global::parse_tree.parseable.lo((global::parse_tree.parseable)(b), (global::parse_tree.statement)y);
+      return global::parse_tree.parseable.lo(b, (global::parse_tree.statement)y);
     }
 
     public override bool Oeq(global::parse_tree.parseable y) {
-      return equal((global::parse_tree.statement)(this), y);
+      return equal(this, y);
     }
 
     public static void assign(global::parse_tree.statement b, global::parse_tree.parseable y) {
     try {
       {
         if ((object)b != (object)(global::parse_tree.statement)y)
-          global::parse_tree.statement._deep_copy((global::parse_tree.statement)(b), (global::parse_tree.statement)(y));
+          global::parse_tree.statement._deep_copy(b, (global::parse_tree.statement)(y));
       }
     }
     catch (global::System.Exception E) {
       {
         global::System.Exception Occurrence = E;
         global::system.soft_links_pkg.update_exception(Occurrence);
-        global::mgnat.adalib.GNAT_libc.reraise_occurrence_no_defer((global::System.Exception)(new global::mgnat.adalib.program_error("parse_tree.ads:30")));
+        global::mgnat.adalib.GNAT_libc.reraise_occurrence_no_defer(new global::mgnat.adalib.program_error("parse_tree.ads:30"));
       }
     }
     }
 
-    public override void _assign(global::parse_tree.parseable y) => assign((global::parse_tree.statement)(this), y);
+    public override void _assign(global::parse_tree.parseable y) => assign(this, y);
   }
 
 }

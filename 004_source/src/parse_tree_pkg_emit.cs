@@ -10,7 +10,7 @@ public sealed partial class parse_tree_pkg {
 
   private static void raise_runtime_error_with(string message) {
     byte[] text = ada_bytes_of(message);
-    global::ada.exceptions_pkg.raise_exception_always((object)(new parse_tree.runtime_error()).GetType(), text, 1, text.Length);
+    global::ada.exceptions_pkg.raise_exception_always(typeof(parse_tree.runtime_error), text, 1, text.Length);
   }
 
   public static void emit_store_dotnetgraph_int_func(parse_tree.output _this, 
@@ -19,7 +19,7 @@ public sealed partial class parse_tree_pkg {
     parse_tree.expression expr;
     parse_tree.value_parseable rhs1;
     parse_tree.value_parseable rhs;
-    parse_tree.value_parseable _2d_rhs;
+    parse_tree.value_parseable expon;
     parse_tree.rhs the_rhs;
     lexer.token id;
     string var_out;
@@ -29,7 +29,7 @@ public sealed partial class parse_tree_pkg {
       expr = null;
       rhs1 = null;
       rhs = null;
-      _2d_rhs = null;
+      expon = null;
       the_rhs = null;
       id = null;
       var_out = null;
@@ -79,36 +79,36 @@ public sealed partial class parse_tree_pkg {
           throw new constraint_error("parse_tree.adb:1714");
         if (((parse_tree.mult)rhs == null))
           throw new constraint_error("parse_tree.adb:1714");
-        _2d_rhs = ((parse_tree.mult)rhs).left;
-        if (_2d_rhs == null)
+        expon = ((parse_tree.mult)rhs).left;
+        if (expon == null)
           throw new constraint_error("parse_tree.adb:1716");
-        if (_2d_rhs == null)
+        if (expon == null)
           throw new constraint_error("parse_tree.adb:1717");
-        if (_2d_rhs == null)
+        if (expon == null)
           throw new constraint_error("parse_tree.adb:1718");
-        if ((_2d_rhs is parse_tree.func0_expon) ||
-          (_2d_rhs is parse_tree.func_expon) ||
-          (_2d_rhs is parse_tree.plugin_func_expon))
+        if ((expon is parse_tree.func0_expon) ||
+          (expon is parse_tree.func_expon) ||
+          (expon is parse_tree.plugin_func_expon))
           raise_runtime_error_with("Can't have function here.");
-        if (_2d_rhs == null)
+        if (expon == null)
           throw new constraint_error("parse_tree.adb:1721");
         bool not_local_var;
-        if (!(_2d_rhs is parse_tree.rhs_expon)) {
+        if (!(expon is parse_tree.rhs_expon)) {
           not_local_var = true;
         } else {
-          if (_2d_rhs == null)
+          if (expon == null)
             throw new constraint_error("parse_tree.adb:1722");
-          if (((parse_tree.rhs_expon)_2d_rhs).rsuffix == null)
+          if (((parse_tree.rhs_expon)expon).rsuffix == null)
             throw new constraint_error("parse_tree.adb:1722");
-          not_local_var = !(((parse_tree.rhs_expon)_2d_rhs).rsuffix is parse_tree.empty_rsuffix);
+          not_local_var = !(((parse_tree.rhs_expon)expon).rsuffix is parse_tree.empty_rsuffix);
         }
         if (not_local_var) 
           raise_runtime_error_with("Can only compile dotnetgraph store to local var.");
-        if (_2d_rhs == null)
+        if (expon == null)
           throw new constraint_error("parse_tree.adb:1725");
-        if (!(_2d_rhs is parse_tree.rhs_expon))
+        if (!(expon is parse_tree.rhs_expon))
           throw new constraint_error("parse_tree.adb:1725");
-        the_rhs = ((parse_tree.rhs_expon)_2d_rhs).rhs;
+        the_rhs = ((parse_tree.rhs_expon)expon).rhs;
         if (the_rhs == null)
           throw new constraint_error("parse_tree.adb:1728");
         if (the_rhs is parse_tree.array_2d_ref_rhs) {
@@ -208,7 +208,7 @@ public sealed partial class parse_tree_pkg {
           } else {
             if (the_rhs == null)
               throw new constraint_error("parse_tree.adb:1746");
-            if ((the_rhs.GetType() == (new parse_tree.id_rhs()).GetType())) {
+            if ((the_rhs.GetType() == typeof(parse_tree.id_rhs))) {
               if (the_rhs == null)
                 throw new constraint_error("parse_tree.adb:1747");
               if (!(the_rhs is parse_tree.id_rhs))
@@ -242,19 +242,19 @@ public sealed partial class parse_tree_pkg {
           }
         }
       } catch (System.Exception E){
-        global::system.soft_links_pkg.update_exception.Invoke((object)E);
+        global::system.soft_links_pkg.update_exception.Invoke(E);
         mgnat.adalib.Acc E_Acc = new mgnat.adalib.Acc();
-        global::ada.exceptions_pkg.save_occurrence(E_Acc, (object)global::system.soft_links_pkg.get_current_excep.Invoke().all);
+        global::ada.exceptions_pkg.save_occurrence(E_Acc, global::system.soft_links_pkg.get_current_excep.Invoke().all);
         object E_Occ = E_Acc.all;
         try {
           byte[] prefix = ada_bytes_of("bad parameter to get_mouse_button:");
           byte[] message = global::ada.exceptions_pkg.exception_message(E_Occ);
           byte[] full_message = global::system.string_ops_pkg.str_concat(prefix, 1, prefix.Length, message, 1, message.Length);
-          global::ada.exceptions_pkg.raise_exception_always((object)(new parse_tree.runtime_error()).GetType(), full_message, 1, full_message.Length);
+          global::ada.exceptions_pkg.raise_exception_always(typeof(parse_tree.runtime_error), full_message, 1, full_message.Length);
         } catch (System.Exception E1){
-          global::system.soft_links_pkg.update_exception.Invoke((object)E1);
+          global::system.soft_links_pkg.update_exception.Invoke(E1);
           mgnat.adalib.Acc E1_Acc = new mgnat.adalib.Acc();
-          global::ada.exceptions_pkg.save_occurrence(E1_Acc, (object)global::system.soft_links_pkg.get_current_excep.Invoke().all);
+          global::ada.exceptions_pkg.save_occurrence(E1_Acc, global::system.soft_links_pkg.get_current_excep.Invoke().all);
           object E1_Occ = E1_Acc.all;
           emit_store_dotnetgraph_int_func_E777b_B779b__clean(__AR_parse_tree_class);
           mgnat.adalib.GNAT_libc.reraise_occurrence_no_defer(E1_Occ);
@@ -263,9 +263,9 @@ public sealed partial class parse_tree_pkg {
       }
       emit_store_dotnetgraph_int_func__clean(__AR_parse_tree_class);
     } catch (System.Exception E2){
-      global::system.soft_links_pkg.update_exception.Invoke((object)E2);
+      global::system.soft_links_pkg.update_exception.Invoke(E2);
       mgnat.adalib.Acc E2_Acc = new mgnat.adalib.Acc();
-      global::ada.exceptions_pkg.save_occurrence(E2_Acc, (object)global::system.soft_links_pkg.get_current_excep.Invoke().all);
+      global::ada.exceptions_pkg.save_occurrence(E2_Acc, global::system.soft_links_pkg.get_current_excep.Invoke().all);
       object E2_Occ = E2_Acc.all;
       emit_store_dotnetgraph_int_func__clean(__AR_parse_tree_class);
       mgnat.adalib.GNAT_libc.reraise_occurrence_no_defer(E2_Occ);
@@ -278,11 +278,10 @@ public sealed partial class parse_tree_pkg {
   public static void emit_store_dotnetgraph_int_func_E777b_B779b__clean(__AR_parse_tree.emit_store_dotnetgraph_int_func_class21 __AR_SL) {
   }
 
-  public static void emit_conversion(int name, raptor.Generate_IL gen) {
+  public static void emit_conversion(int conversion, raptor.Generate_IL gen) {
     {
-      int validconversion = name;
-      if ((!(((validconversion >= 0) && (validconversion <= 7))))) throw new constraint_error("parse_tree.adb:1764");
-      switch (name) {
+      if ((!(((conversion >= 0) && (conversion <= 7))))) throw new constraint_error("parse_tree.adb:1764");
+      switch (conversion) {
         case 6: if (gen == null) throw new constraint_error("parse_tree.adb:1766");
           if (gen == null) throw new constraint_error("parse_tree.adb:1766");
           gen.Emit_Method(global::mgnat.adalib.GNAT_libc.to_string_with_null(ada_bytes_of("numbers_pkg")), global::mgnat.adalib.GNAT_libc.to_string_with_null(ada_bytes_of("character_of")));
