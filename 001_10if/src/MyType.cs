@@ -8,8 +8,8 @@ internal class MyType {
     numbers.value a = new numbers.value();
     a = (numbers_pkg.make_value__2(0.0))._deep_clone();
     {
-      string argString1 = numbers_pkg.string_of(numbers_pkg.make_string_value("Enter a mark"));
-      a = ada_runtime_pkg.prompt_dialog(argString1, false)._deep_clone();
+      string prompt = numbers_pkg.string_of(numbers_pkg.make_string_value("Enter a mark"));
+      a = ada_runtime_pkg.prompt_dialog(prompt, false)._deep_clone();
     }
     if (numbers_pkg.Olt(a, numbers_pkg.make_value__2(50.0))) {
       {

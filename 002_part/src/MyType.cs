@@ -11,8 +11,8 @@ internal class MyType {
             if (numbers_pkg.Olt(a, numbers_pkg.make_value__2(0d))) {
                 break;
             }
-            string b = numbers_pkg.string_of(numbers_pkg.make_string_value("Enter a mark"));
-            a = ada_runtime_pkg.prompt_dialog(b, false)._deep_clone();
+            string prompt = numbers_pkg.string_of(numbers_pkg.make_string_value("Enter a mark"));
+            a = ada_runtime_pkg.prompt_dialog(prompt, false)._deep_clone();
             if (numbers_pkg.Olt(a, numbers_pkg.make_value__2(50d))) {
                 raptor.Runtime.consoleWriteln(numbers_pkg.msstring_image(numbers_pkg.make_string_value("Fail")));
             }

@@ -8,8 +8,8 @@ class MyType {
 		ada_interpreter_pkg.adainit();
 		numbers.value a = new numbers.value();
 		a = numbers_pkg.make_value__2(0.0)._deep_clone();
-		string STR1 = numbers_pkg.string_of(numbers_pkg.make_string_value("Enter a mark"));
-		a = ada_runtime_pkg.prompt_dialog(STR1, false)._deep_clone();
+		string prompt = numbers_pkg.string_of(numbers_pkg.make_string_value("Enter a mark"));
+		a = ada_runtime_pkg.prompt_dialog(prompt, false)._deep_clone();
 		if(numbers_pkg.Olt(a,numbers_pkg.make_value__2(50.0))) {
 			raptor.Runtime.consoleWriteln(numbers_pkg.msstring_image(numbers_pkg.make_string_value("Fail")));
 		} else {
