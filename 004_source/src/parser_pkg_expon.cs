@@ -93,7 +93,7 @@ public sealed partial class parser_pkg
     else if (t.kind >= first_function_token && t.kind <= last_function_token)
       result = new parse_tree.func0_expon { f = t };
     else
-      raise_call_error(t, system.img_enum_pkg.image_enumeration_16(t.kind, lexer_pkg.token_typeS, 1, 1294, (object)lexer_pkg.token_typeN), " is unexpected");
+      raise_call_error(t, system.img_enum_pkg.image_enumeration_16(t.kind, lexer_pkg.token_typeS, 1, 1294, lexer_pkg.token_typeN), " is unexpected");
     parse_expon__clean(frame);
     return result;
   }

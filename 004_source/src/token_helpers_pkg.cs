@@ -1,5 +1,5 @@
 using System;
-using Ada = mgnat.adalib;
+using mgnat.adalib;
 
 [Serializable]
 public sealed class token_helpers_pkg
@@ -27,47 +27,33 @@ public sealed class token_helpers_pkg
         try
         {
             {
-                var temp7 = s;
-                byte[] temp5 = new byte[temp7.Length];
-                {
-                    Ada.GNAT_libc.getBytes(temp7, 0, (int)(temp5.Length), temp5, 0);
-                }
-                byte[] temp8 = temp5;
-                int temp10 = temp5.Length;
-                int temp13 = 1;
-                int temp14 = temp10;
-                {
-                    lexer_pkg.initialize(temp8, temp13, temp14);
-                }
+                byte[] text = new byte[s.Length];
+                GNAT_libc.getBytes(s, 0, text.Length, text, 0);
+                lexer_pkg.initialize(text, 1, text.Length);
             }
 
             // token_helpers.adb:9
             t = lexer_pkg.get_token();
-            if (t == null) throw new Ada.constraint_error("token_helpers.adb:11");
-            bool TMP15 = t.kind == lexer.ID;
+            if (t == null) throw new constraint_error("token_helpers.adb:11");
+            bool is_id = t.kind == lexer.ID;
 
             verify_id__clean(__AR_SL);
-            return TMP15;
+            return is_id;
         }
         catch (Exception E2)
         {
             system.soft_links_pkg.update_exception(E2);
             {
-                object arg1 = null;
-            object x1 = null;
-            {
-            Ada.Acc E18 = new Ada.Acc();
-            ada.exceptions_pkg.save_occurrence(E18, system.soft_links_pkg.get_current_excep().all);
-            x1 = E18.all;
-            }
-            arg1 = x1;
+            Acc occurrence = new Acc();
+            ada.exceptions_pkg.save_occurrence(occurrence, system.soft_links_pkg.get_current_excep().all);
+            object saved = occurrence.all;
             verify_id__clean(__AR_SL);
-            Ada.GNAT_libc.reraise_occurrence_no_defer(arg1);
+            GNAT_libc.reraise_occurrence_no_defer(saved);
             }
         }
 
         verify_id__clean(__AR_SL);
-        throw new Ada.program_error();
+        throw new program_error();
     }    // token_helpers.adb:11
 
     // --BODY-- --ELABORATION--
