@@ -64,7 +64,7 @@ public sealed partial class parser_pkg {
 		parse_tree.expression ref1, ref2;
 		parse_tree.array_ref_lhs l;
 		bool is_function;
-		access_string subprog_string;
+		access_string string_ident;
 
 		try {
 			t = null;
@@ -72,17 +72,17 @@ public sealed partial class parser_pkg {
 			ref2 = null;
 			l = null;
 			is_function = false;
-			subprog_string = new access_string();
+			string_ident = new access_string();
 			byte[] text = lexer_pkg.get_text();
-			subprog_string.last = text.Length;
-			subprog_string.first = 1;
-			subprog_string.all = text;
+			string_ident.last = text.Length;
+			string_ident.first = 1;
+			string_ident.all = text;
 			if (ident == null) throw new constraint_error("parser.adb:49");
-			if (ident.finish >= ident.start && (ident.start < subprog_string.first || ident.finish > subprog_string.last)) throw new constraint_error("parser.adb:49");
+			if (ident.finish >= ident.start && (ident.start < string_ident.first || ident.finish > string_ident.last)) throw new constraint_error("parser.adb:49");
 			int name_length = ident.finish - ident.start + 1;
 			if (name_length < 0) name_length = 0;
 			byte[] name = new byte[name_length];
-			System.Array.Copy(subprog_string.all, ident.start - subprog_string.first, name, 0, name.Length);
+			System.Array.Copy(string_ident.all, ident.start - string_ident.first, name, 0, name.Length);
 			is_function = raptor.Plugins.Is_Function(GNAT_libc.to_string_with_null(name));
 			if (is_function) {
 				byte[] message = new byte[43];
