@@ -44,11 +44,11 @@ public sealed class token_helpers_pkg
         {
             system.soft_links_pkg.update_exception(E2);
             {
-            Acc occurrence = new Acc();
-            ada.exceptions_pkg.save_occurrence(occurrence, system.soft_links_pkg.get_current_excep().all);
-            object saved = occurrence.all;
-            verify_id__clean(__AR_SL);
-            GNAT_libc.reraise_occurrence_no_defer(saved);
+                Acc occurrence = new Acc();
+                ada.exceptions_pkg.save_occurrence(occurrence, system.soft_links_pkg.get_current_excep().all);
+                object saved = occurrence.all;
+                verify_id__clean(__AR_SL);
+                GNAT_libc.reraise_occurrence_no_defer(saved);
             }
         }
 
