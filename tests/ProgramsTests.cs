@@ -34,7 +34,7 @@ public class ProgramsTests
     [Fact]
     public void Part_program_asks_until_a_negative_mark()
     {
-        Assert.Equal("Enter a mark\nFail\nEnter a mark\nPass\nExcellent\nEnter a mark\nFail\n", Run("002_part", "40\n95\n-1\n"));
+        Assert.Equal("Enter a mark\nFail\nEnter a mark\nPass\nExcellent\nEnter a mark\n", Run("002_part", "40\n95\n-1\n"));
     }
 
     [Theory]
