@@ -56,6 +56,7 @@ public class InterpreterTests
     [InlineData("INT_TYP int|ID y|STMNT_END ;|ID y|ASSIGN =|INTEGER 100|DIV /|INTEGER 10|DIV /|INTEGER 2|STMNT_END ;|PRNT_DATA print|ID y|STMNT_END ;", "5")]
     [InlineData("INT_TYP int|ID y|STMNT_END ;|ID y|ASSIGN =|SUB -|INTEGER 2|ADD +|INTEGER 5|STMNT_END ;|PRNT_DATA print|ID y|STMNT_END ;", "3")]
     [InlineData("INT_TYP int|ID x|ASSIGN =|SUB -|INTEGER 3|STMNT_END ;|ID x|ASSIGN =|SUB -|ID x|STMNT_END ;|PRNT_DATA print|ID x|STMNT_END ;", "3")]
+    [InlineData("INT_TYP int|ID x|STMNT_END ;|ID x|ASSIGN =|NOT !|SUB -|TRUE true|STMNT_END ;|PRNT_DATA print|ID x|STMNT_END ;", "-!true")]
     public void Moe_statements_run(string statements, string printed)
     {
         Assert.Contains("Sucessful", Analyse(Moe(statements), out string moepl));
@@ -63,11 +64,14 @@ public class InterpreterTests
     }
 
     [Fact]
-    public void Moe_print_of_an_unexpected_token_fails()
+    public void Moe_unexpected_print_token_and_undeclared_variables_fail()
     {
         string output = Analyse(Moe("PRNT_DATA print|STRING_LITERAL 'a'|INTEGER 5|STMNT_END ;"), out _);
         Assert.Contains("Line 2 ERROR MESSAGE: IO syntax error, missing ; symbol.", output);
         Assert.Contains("Program parsing : FAILED", output);
+        output = Analyse(Moe("INT_TYP int|ID x|STMNT_END ;|ID q|ASSIGN =|ID x|STMNT_END ;|ID x|ASSIGN =|ID r|ADD +|INTEGER 1|STMNT_END ;"), out _);
+        Assert.Contains("Line 2 ERROR MESSAGE: Undeclared variable q.", output);
+        Assert.Contains("Line 2 ERROR MESSAGE: Undeclared variable r.", output);
     }
 
     private static string Moe(string statements)

@@ -83,9 +83,11 @@ public class ParserTests
         Source.Lex("Draw_Tree(1, x)");
         Assert.Equal(2, parser_pkg.count_parameters(Assert.IsType<parse_tree.tabid_proc_call>(parser_pkg.parse_call_statement()).param_list));
         Assert.Equal("Draw_Tree needs 2 parameters.", Error("Draw_Tree(1)", parser_pkg.parse_call_statement));
+        Assert.Equal(1, parser_pkg.current_token.start);
         Source.Lex("beep");
         Assert.IsType<parse_tree.plugin_proc_call>(parser_pkg.parse_call_statement());
         Assert.Equal("Beep needs 0 parameters.", Error("Beep(1)", parser_pkg.parse_call_statement));
+        Assert.Equal(1, parser_pkg.current_token.start);
         Assert.Equal("Foo is not a valid procedure name", Error("Foo(1)", parser_pkg.parse_call_statement));
         raptor.Plugins.Register_Function("Dice", 1);
         var dice = Assert.IsType<parse_tree.plugin_func_expon>(((parse_tree.mult)((parse_tree.add)Source.Expression("dice(6) + 1").left).left).left);

@@ -490,7 +490,7 @@ public sealed partial class parser_pkg {
 				GNAT_libc.getBytes(" parameters.", 0, 12, parameters, 0);
 				byte[] message = system.string_ops_concat_4_pkg.str_concat_4(error_name, error_first, error_last,
 					needs, 1, 6, count_image, 1, count_image.Length, parameters, 1, 12);
-				raise_exception(t, message, 1, message.Length);
+				raise_exception(new_tabcall.id, message, 1, message.Length);
 			}
 			parse_tab_proc_call__clean(_parse_tab_proc_call_class12);
 			return new_tabcall;

@@ -205,7 +205,7 @@ public sealed partial class parser_pkg
       byte[] count = system.img_int_pkg.image_integer(pcount);
       byte[] parameters = call_ada_bytes(" parameters.");
       byte[] msg = system.string_ops_concat_4_pkg.str_concat_4(name, 1, name.Length, needs, 1, needs.Length, count, 1, count.Length, parameters, 1, parameters.Length);
-      raise_exception(t, msg, 1, msg.Length);
+      raise_exception(_out.id, msg, 1, msg.Length);
     }
 
     return _out;

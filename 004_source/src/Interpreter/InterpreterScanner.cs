@@ -802,7 +802,7 @@ namespace Interpreter
 	            if(isTilde)
 	                result = "!" + lexeme;
 	            if (isNegated)
-	                result = "-" + lexeme;
+	                result = "-" + result;
 	            consume();
 	            return result;
 	        }
@@ -1012,7 +1012,9 @@ namespace Interpreter
                 }
                 tmpScope = tmpScope.Next;
             }
-            if (!skipping)
+            if (var == null)
+                error("Undeclared variable " + name + ".");
+            else if (!skipping)
                 var.Value = value;
             //Traversal should yield 1 value, predorder fron outer to inner scope
         }
@@ -1037,6 +1039,11 @@ namespace Interpreter
                     tmpVar = tmpVar.Next;
                 }
                 tmpScope = tmpScope.Next;
+            }
+            if (var == null)
+            {
+                error("Undeclared variable " + name + ".");
+                return 0;
             }
             return var.Value;
             //Traversal should yield 1 value, predorder fron outer to inner scope
